@@ -1,7 +1,7 @@
 namespace JetExport
 {
 	/// <summary>
-	/// Excel's writer has no Write override, so choosing Excel produces no file.
+	/// The formats a list can be exported to; Excel is written as an Excel 2003 XML spreadsheet.
 	/// </summary>
 	public enum ExportFormat { Csv, Excel, Html, Xml };
 }

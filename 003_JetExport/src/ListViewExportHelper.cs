@@ -92,6 +92,8 @@ namespace JetExport
 				this._listView.Items.Add(l);
 			}
 
+			// A ListView sorts its items only once its handle exists.
+			this._listView.CreateControl();
 			this._listView.ListViewItemSorter = sortHelper;
 			this._listView.Sort();
 
