@@ -8,7 +8,7 @@ namespace JetRegUI
 	/// </summary>
 	class CommandLineUtility
 	{
-        static bool ContainsArg(string arg)
+        internal static bool ContainsArg(string arg)
         {
             bool found = false;
             string[] args = Environment.GetCommandLineArgs();
