@@ -213,6 +213,11 @@ public class WizardTests : IDisposable
 		Assert.Equal("Login failed.", this.Status);
 		Assert.True(this.Find<Button>("mResumePollingButton").Visible);
 
+		this.Find<Button>("mResumePollingButton").PerformClick();
+		Assert.Equal("Standing by for account activation...", this.Status);
+		this.WaitWhileBusy();
+		Assert.Equal("Login failed.", this.Status);
+
 		this.Find<Button>("mResendButton").PerformClick();
 		this.WaitWhileBusy();
 		Assert.Equal("Login failed.", this.Find<Label>("mResendStatusLabel").Text);
@@ -236,6 +241,9 @@ public class WizardTests : IDisposable
 
 		Assert.Equal("License key not recognized on server.", this.Status);
 		Assert.True(this.Find<Button>("mAssignButton").Enabled);
+
+		this.Click("mBackButton");
+		Assert.IsType<PageLicenseKey1>(this.Active);
 	}
 
 	[Fact]
@@ -272,8 +280,17 @@ public class WizardTests : IDisposable
 	}
 
 	[Fact]
-	public void CancelClosesTheWizard()
+	public void CancelClosesTheWizardAndADeclinedCancelLeavesTheLookupWorking()
 	{
+		FormClosingEventHandler decline = (sender, e) => e.Cancel = true;
+		this._wizard.FormClosing += decline;
+		this.Click("mCancelButton");
+		this.Find<TextBox>("mLicenseKeyTextBox").Text = "ABCDE-12345-FGHIJ-67890";
+		this.Click("mNextButton");
+		this.WaitWhileBusy();
+		Assert.Equal(NotFound, this.Status);
+
+		this._wizard.FormClosing -= decline;
 		this.Click("mCancelButton");
 
 		Assert.True(this._wizard.IsDisposed);

@@ -45,9 +45,9 @@ namespace JetRegUI
 
         void StartPoll()
         {
-            // CancellationPending is still true while a cancelled worker winds down, so a restart
-            // during that window is silently skipped.
-            if (!_bwPoll.IsBusy && !_bwPoll.CancellationPending)
+            // IsBusy is still true while a cancelled worker winds down, so a restart during that
+            // window is silently skipped.
+            if (!_bwPoll.IsBusy)
             {
                 this.SetStatus("Standing by for account activation...", ImageLibrary.arrow_right_16);
                 mResumePollingButton.Enabled = false;

@@ -31,7 +31,7 @@ namespace JetRegUI {
 		private void StartGenLicenseKey() {
 			// A second start while the worker runs or is still cancelling is ignored, so retry
 			// clicks cannot queue overlapping requests.
-			if ((!_bw.IsBusy) && (!_bw.CancellationPending)) {
+			if (!_bw.IsBusy) {
 				ClearStatus();
 				mRetryButton.Enabled = false;
 				SetStatus("Communicating with IxnoTra server. This may take a minute.", ImageLibrary.arrow_right_16);

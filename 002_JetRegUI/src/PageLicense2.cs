@@ -23,7 +23,7 @@ namespace JetRegUI {
 		private void StartGetLicense() {
 			// Ignores a start while the worker runs or is cancelling, so Retry cannot start a
 			// second activation.
-			if ((!_bw.IsBusy) && (!_bw.CancellationPending)) {
+			if (!_bw.IsBusy) {
 				ClearStatus();
 				mRetryButton.Enabled = false;
 				SetWizardButtons(WizardButtons.None);

@@ -44,9 +44,9 @@ namespace JetRegUI
 
         private void StartBw()
         {
-            // Starts a lookup only when no request is running and no cancel is waiting. Pressing
-            // Next twice, or after Cancel, does nothing until the worker has finished.
-            if (!_bw.IsBusy && !_bw.CancellationPending)
+            // Starts a lookup only when no request is running. Pressing Next twice, or after
+            // Cancel, does nothing until the worker has finished.
+            if (!_bw.IsBusy)
             {
                 // Locks the key box and removes all wizard buttons while the request runs.
                 // Bw_RunWorkerCompleted restores them on failure, so the key sent cannot change

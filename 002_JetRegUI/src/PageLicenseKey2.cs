@@ -42,8 +42,8 @@ namespace JetRegUI
 
         private void StartBw()
         {
-            // Ignores repeat clicks while an activation is running or a cancel is still pending.
-            if (!_bw.IsBusy && !_bw.CancellationPending)
+            // Ignores repeat clicks while an activation is running, cancelled or not.
+            if (!_bw.IsBusy)
             {
                 SetWizardButtons(WizardButtons.None);
                 // Disables the assign button and all wizard buttons for the length of the request.
@@ -199,9 +199,10 @@ namespace JetRegUI
             else
             {
                 SetStatus(statusMessage);
-                // After a failure the button is enabled again for a retry. The wizard buttons stay
-                // cleared, as StartBw left them.
+                // After a failure the button is enabled again for a retry, and Back returns to
+                // the key page to enter another key.
                 mAssignButton.Enabled = true;
+                SetWizardButtons(WizardButtons.Back);
             }
             StopActivityIndicator();
         }
