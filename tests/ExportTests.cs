@@ -74,10 +74,18 @@ public class ExportTests : IDisposable
 		Assert.DoesNotContain("<#", html);
 	}
 
-	[Fact]
-	public void ListXmlUsesCleanedHeadersAsElementNames()
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void ListXmlUsesCleanedHeadersAsElementNames(bool helperGivenToConstructor)
 	{
-		XDocument doc = XDocument.Load(this.Write(new ListViewXmlWriter(PingList())));
+		ListViewXmlWriter writer = helperGivenToConstructor ? new ListViewXmlWriter(PingList()) : new ListViewXmlWriter();
+		if (!helperGivenToConstructor)
+		{
+			writer.Helper = PingList();
+		}
+
+		XDocument doc = XDocument.Load(this.Write(writer));
 
 		XElement firstRow = doc.Root.Element("LISTROWS").Elements("LISTROW").First();
 		Assert.Equal("25", (string)firstRow.Element("Loss_Percent"));
@@ -128,7 +136,7 @@ public class ExportTests : IDisposable
 		Assert.Equal(0, sorter.Compare(none, five));
 		sorter.SortColumn = 0;
 		Assert.Equal(-1, sorter.Compare(none, five));
-		Assert.Equal(-1, sorter.Compare(five, none));
+		Assert.Equal(1, sorter.Compare(five, none));
 	}
 
 	[Fact]

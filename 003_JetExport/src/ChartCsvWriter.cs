@@ -49,13 +49,12 @@ namespace JetExport
 				foreach (System.DateTime dt in sl.Keys)
 				{
 					sb = new StringBuilder();
-					// Quotes inside a value are not doubled, so a value containing a quote or
-					// comma-quote breaks the field.
+					// Quotes inside the response are doubled, so the field stays whole.
 					sb.Append("\"" + this._helper.IPList[i] + "\"");
 					sb.Append(",");
 					sb.Append("\"" + dt.ToString() + "\"");
 					sb.Append(",");
-					sb.Append("\"" + sl[dt] + "\"");
+					sb.Append("\"" + sl[dt].Replace("\"", "\"\"") + "\"");
 
 					sw.WriteLine(sb.ToString());
 				}

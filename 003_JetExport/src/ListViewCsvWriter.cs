@@ -37,7 +37,7 @@ namespace JetExport
 				StringBuilder lineSb = new StringBuilder();
 				for (int j = 0; j < this._helper.ColumnCount; j++)
 				{
-					lineSb.Append("\"" + this._helper.Data[i, j] + "\"");
+					lineSb.Append("\"" + this._helper.Data[i, j].Replace("\"", "\"\"") + "\"");
 					if (j != this._helper.ColumnCount - 1)
 						lineSb.Append(",");
 				}

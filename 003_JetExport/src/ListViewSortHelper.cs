@@ -7,7 +7,8 @@ using System.Net;
 namespace JetExport
 {
 	/// <summary>
-	/// Unknown means the type is worked out from the first pair of values compared and then kept.
+	/// Unknown means the type is worked out from the first pair of values compared that has no
+	/// "No Response", and then kept.
 	/// </summary>
 	public enum SortColType { Unknown, IPType, DateType, NumberType, StringType };
 
@@ -66,8 +67,9 @@ namespace JetExport
 			string xStr = listviewX.SubItems[ColumnToSort].Text;
 			string yStr = listviewY.SubItems[ColumnToSort].Text;
 
-			// Figure out the sort type if not already done.
-			if (this.sortType == SortColType.Unknown)
+			const string STR_NORESPONSE = "No Response";
+			// Figure out the sort type if not already done, from a pair that has no "No Response".
+			if (this.sortType == SortColType.Unknown && xStr != STR_NORESPONSE && yStr != STR_NORESPONSE)
 			{
 				try
 				{
@@ -127,12 +129,10 @@ namespace JetExport
 				}
 			}
 
-			const string STR_NORESPONSE = "No Response";
-			// Either value being "No Response" returns -1, so two such rows each report the other
-			// as smaller and the order among them is not consistent.
+			// "No Response" is smaller than any other value and equal to itself.
 			if (xStr == STR_NORESPONSE || yStr == STR_NORESPONSE)
 			{
-				CompareResult = -1;
+				CompareResult = xStr == yStr ? 0 : (xStr == STR_NORESPONSE ? -1 : 1);
 			}
 			else
 			{
@@ -155,9 +155,10 @@ namespace JetExport
 								break;
 							}
 
-							int x1 = int.Parse(stringArr1[3]);
-							int y1 = int.Parse(stringArr2[3]);
-							CompareResult = x1.CompareTo(y1);
+							for (int i = 0; i < 4 && CompareResult == 0; i++)
+							{
+								CompareResult = int.Parse(stringArr1[i]).CompareTo(int.Parse(stringArr2[i]));
+							}
 							break;
 						}
 					case SortColType.StringType:

@@ -17,6 +17,7 @@ namespace JetExport
 
 		public override void Write(string filename)
 		{
+			this._helper.CleanHeaders();
 			XmlTextWriter xtw = new XmlTextWriter(filename, null);
 
 			
