@@ -243,8 +243,8 @@ namespace JetRegUI
                 {
                     this.GetWizard().Pages.Add(new PageLicense1());
                     this.GetWizard().Pages.Add(new PageLicense2());
-                    // After adding two pages, Count - 2 is the index of PageLicense1; with 5 pages
-                    // before the add, Count becomes 7 and the index is 5.
+                    // After adding two pages, Count - 2 is the index of PageLicense1; with 4 pages
+                    // before the add, Count becomes 6 and the index is 4.
                     index = this.GetWizard().Pages.Count - 2;
                 }
 

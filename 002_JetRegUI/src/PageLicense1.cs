@@ -6,11 +6,11 @@ using Wizard.UI;
 using JetRegLocal;
 
 namespace JetRegUI {
+	/// <summary>
+	/// Wizard page that signs in with the account from the wizard form and lists the open
+	/// licenses; Next stays disabled until a list arrives.
+	/// </summary>
 	public partial class PageLicense1 : InternalWizardPage {
-		/// <summary>
-		/// Wizard page that signs in with the account from the wizard form and lists the open
-		/// licenses; Next stays disabled until a list arrives.
-		/// </summary>
 		public PageLicense1() {
 			InitializeComponent();
 			ClearStatus();
@@ -36,10 +36,9 @@ namespace JetRegUI {
 				mRetryButton.Enabled = false;
 				SetStatus("Communicating with IxnoTra server. This may take a minute.", ImageLibrary.arrow_right_16);
 				StartActivityIndicator();
-				WizardForm wizardForm = (WizardForm)GetWizard();
 				BwArgs args;
-				args.Email = wizardForm.Email;
-				args.Password = wizardForm.Password;
+				args.Email = WizardForm.Email;
+				args.Password = WizardForm.Password;
 				_bw.RunWorkerAsync(args);
 			}
 		}

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using Wizard.UI;
 
 namespace JetRegUI {
+	/// <summary>
+	/// Wizard page that activates the key chosen on the previous page and enables Finish only
+	/// on success.
+	/// </summary>
 	public partial class PageLicense2 : InternalWizardPage {
-		/// <summary>
-		/// Wizard page that activates the key chosen on the previous page and enables Finish only
-		/// on success.
-		/// </summary>
 		public PageLicense2() {
 			InitializeComponent();
 			ClearStatus();

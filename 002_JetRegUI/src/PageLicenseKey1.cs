@@ -123,14 +123,12 @@ namespace JetRegUI
 
         private void PageLicenseKey1_SetActive(object sender, CancelEventArgs e)
         {
-            WizardForm classWizard = (WizardForm)this.GetWizard();
-
             // Entering the page, including coming back from LicenseKey2, re-enables editing and
             // navigation and clears any earlier status.
             SetWizardButtons(WizardButtons.Back | WizardButtons.Next);
             mLicenseKeyTextBox.ReadOnly = false;
             ClearStatus();
-            mProxyLabel.Text = classWizard.ProxySettings.ProxyStatus;
+            mProxyLabel.Text = this.WizardForm.ProxySettings.ProxyStatus;
             mLicenseKeyTextBox.Focus();
         }
 

@@ -6,13 +6,13 @@ using Wizard.UI;
 
 namespace JetRegUI
 {
+    /// <summary>
+    /// Second wizard page. It shows the license found on LicenseKey1 and activates it for this
+    /// computer on a background thread. The page requires WizardForm.License to be set before
+    /// it becomes active.
+    /// </summary>
     public partial class PageLicenseKey2 : InternalWizardPage
     {
-        /// <summary>
-        /// Second wizard page. It shows the license found on LicenseKey1 and activates it for this
-        /// computer on a background thread. The page requires WizardForm.License to be set before
-        /// it becomes active.
-        /// </summary>
         private BackgroundWorker _bw;
 
         public PageLicenseKey2()
