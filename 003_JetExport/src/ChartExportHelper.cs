@@ -62,8 +62,7 @@ namespace JetExport
 				// new GIF file.
 				this._chart.TempDirectory = Path.GetTempPath();
 				this._chart.ImageFormat = ImageFormat.Gif;
-				string strFilename = this._chart.FileManager.SaveImage();
-				return strFilename;
+				return this._chart.FileManager.SaveImage();
 			}
 		}
 

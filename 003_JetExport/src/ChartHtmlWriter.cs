@@ -25,7 +25,7 @@ namespace JetExport
 			imageFilename = @"file:///" + imageFilename;
 			string refurl = "<img src='" + imageFilename + "'>";
 
-			string html = template.Replace("<#CONTENT#>", refurl.ToString());
+			string html = template.Replace("<#CONTENT#>", refurl);
 			html = html.Replace("<#TITLE#>", this._helper.Title);
 
 			sw.WriteLine(html);

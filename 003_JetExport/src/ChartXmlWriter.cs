@@ -23,13 +23,10 @@ namespace JetExport
 		/// </summary>
 		private string CleanHeader(string header)
 		{
-			string str = header;
-			str = str.Replace(" ", "");
-			str = str.Replace("(", "_");
-			str = str.Replace(")", "");
-			str = str.Replace("%", "Percent");
-
-			header = str;
+			header = header.Replace(" ", "");
+			header = header.Replace("(", "_");
+			header = header.Replace(")", "");
+			header = header.Replace("%", "Percent");
 
 			return header;
 		}

@@ -6,9 +6,7 @@ namespace JetExport
 	/// </summary>
 	public class ExportWriter
 	{
-		public ExportWriter(
-
-			)
+		public ExportWriter()
 		{
 		}
 

@@ -79,17 +79,11 @@ namespace JetExport
 			// Clone it into the _listView, whose data will be written.
 			for (int i = 0; i < listView.Columns.Count; i++)
 			{
-				ColumnHeader ch = listView.Columns[i];
-				ColumnHeader c = (ColumnHeader)ch.Clone();
-
-				this._listView.Columns.Add(c);
+				this._listView.Columns.Add((ColumnHeader)listView.Columns[i].Clone());
 			}
 			for (int i = 0; i < listView.Items.Count; i++)
 			{
-				ListViewItem lvItem = listView.Items[i];
-				ListViewItem l = (ListViewItem)lvItem.Clone();
-
-				this._listView.Items.Add(l);
+				this._listView.Items.Add((ListViewItem)listView.Items[i].Clone());
 			}
 
 			// A ListView sorts its items only once its handle exists.

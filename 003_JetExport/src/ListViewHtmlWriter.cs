@@ -34,7 +34,7 @@ namespace JetExport
 				content.Append(strHeaderStart);
 				// Header and cell text are inserted without HTML encoding, so characters such as <
 				// are taken as markup.
-				content.Append("" + this._helper.Headers[i] + "");
+				content.Append(this._helper.Headers[i]);
 				content.Append(strHeaderEnd);
 			}
 

@@ -75,13 +75,12 @@ namespace JetExport
 				{
 					// Numbers are tried first, so numeric text such as "20" never reaches the date
 					// or address checks.
-					double x1 = double.Parse(xStr);
-					double y1 = double.Parse(yStr);
+					double.Parse(xStr);
+					double.Parse(yStr);
 					sortType = SortColType.NumberType;
 				}
-				catch (Exception e)
+				catch (Exception)
 				{
-					string strErrorMsg = e.Message;
 				}
 
 				// If sortType is not yet decided, check if it's DateTime.
@@ -89,13 +88,12 @@ namespace JetExport
 				{
 					try
 					{
-						DateTime x1 = DateTime.Parse(xStr);
-						DateTime y1 = DateTime.Parse(yStr);
+						DateTime.Parse(xStr);
+						DateTime.Parse(yStr);
 						this.sortType = SortColType.DateType;
 					}
-					catch (Exception e)
+					catch (Exception)
 					{
-						string strErrorMsg = e.Message;
 					}
 				}
 
@@ -112,14 +110,13 @@ namespace JetExport
 						// which IPAddress.Parse would otherwise accept.
 						if (xArr.Length >= 3)
 						{
-							IPAddress x1 = IPAddress.Parse(xStr);
-							IPAddress y1 = IPAddress.Parse(yStr);
+							IPAddress.Parse(xStr);
+							IPAddress.Parse(yStr);
 							this.sortType = SortColType.IPType;
 						}
 					}
-					catch (Exception e)
+					catch (Exception)
 					{
-						string strErrorMsg = e.Message;
 					}
 				}
 
@@ -140,14 +137,9 @@ namespace JetExport
 				{
 					case SortColType.IPType:
 						{
-							string s1 = xStr;
-							string s2 = yStr;
-
 							char[] splitChars = { '.' };
-							string[] stringArr1;
-							string[] stringArr2;
-							stringArr1 = s1.Split(splitChars);
-							stringArr2 = s2.Split(splitChars);
+							string[] stringArr1 = xStr.Split(splitChars);
+							string[] stringArr2 = yStr.Split(splitChars);
 
 							if (stringArr1.Length != 4 || stringArr2.Length != 4)
 							{
